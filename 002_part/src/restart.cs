@@ -1,0 +1,98 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class restart : MonoBehaviour
+{
+	public GUIStyle restartstyle;
+
+	public GUIStyle soundStyle;
+
+	public Texture sound;
+
+	public Texture soundmute;
+
+	public bool ses;
+
+	private AudioSource[] allAudioSources;
+
+	public AudioClip arkases;
+
+	public AudioClip motor;
+
+	public restart()
+	{
+		ses = true;
+	}
+
+	public virtual void Awake()
+	{
+		allAudioSources = (AudioSource[])FindObjectsOfType(typeof(AudioSource));
+	}
+
+	public virtual void Start()
+	{
+		bool flag;
+		flag = true;
+		if (ses == flag)
+		{
+			soundStyle.normal.background = (Texture2D)sound;
+			GetComponent<AudioSource>().loop = true;
+			GetComponent<AudioSource>().Play();
+		}
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnGUI()
+	{
+		bool flag;
+		flag = true;
+		// Layout is authored for 480x320 and stretched; on 960x640 every rect is doubled.
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / 480f, Screen.height / 320f, 1f));
+		if (GUI.Button(new Rect((float)10, (float)10, (float)50, (float)50), string.Empty, restartstyle))
+		{
+			// Reloads the current scene by index, so this works in any level without naming it.
+			Application.LoadLevel(Application.loadedLevel);
+		}
+		if (GUI.Button(new Rect((float)350, (float)10, (float)110, (float)46), string.Empty, soundStyle))
+		{
+			if (ses == flag)
+			{
+				ses = false;
+				soundStyle.normal.background = (Texture2D)soundmute;
+				int num = 0;
+				AudioSource[] array = allAudioSources;
+				int length = array.Length;
+				while (num < length)
+				{
+					AudioSource audioSource = array[num];
+					audioSource.Stop();
+					num++;
+				}
+			}
+			else
+			{
+				// Unmuting restarts every captured source, including ones that had not been
+				// playing before muting.
+				int num2 = 0;
+				AudioSource[] array2 = allAudioSources;
+				int length2 = array2.Length;
+				while (num2 < length2)
+				{
+					AudioSource audioSource2 = array2[num2];
+					audioSource2.Play();
+					num2++;
+				}
+				soundStyle.normal.background = (Texture2D)sound;
+				ses = true;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
