@@ -1,5 +1,7 @@
 // Stand-in of the Unity engine: plain geometry, renderers, colliders as boxes in screen units, and a
 // camera whose rays go straight ahead from a screen point. No rendering and no physics engine.
+using System.Linq;
+
 namespace UnityEngine
 {
     public struct Vector3
@@ -88,7 +90,7 @@ namespace UnityEngine
 
     public class Camera : Component
     {
-        public static Camera main => Player.Components<Camera>().Find(c => true);
+        public static Camera main => Player.Components<Camera>().FirstOrDefault();
 
         public Ray ScreenPointToRay(Vector3 pos)
         {
