@@ -83,8 +83,9 @@ public static class Scenes
             collider.z = 10f;
             GameObject padlock = new GameObject("kilit" + level);
             padlock.AddComponent<Renderer>();
-            Wire(pickers[level <= 30 ? 0 : 1], "level" + level + "object", button);
-            Wire(pickers[level <= 30 ? 0 : 1], "kilit" + level, padlock);
+            MonoBehaviour picker = pickers[level <= 30 ? 0 : 1];
+            Wire(picker, "level" + level + "object", button);
+            Wire(picker, "kilit" + level, padlock);
         }
     }
 

@@ -25,7 +25,7 @@ namespace UnityEngine
         static Vector3? click;
         static KeyCode? keyUp;
         internal static int loadedLevel = -1;
-        internal static float time;
+        static float time;
 
         /// <summary>The controls of the last OnGUI: kind, rect and style, whose background shows now.</summary>
         public static readonly List<(string kind, Rect rect, GUIStyle style)> Controls = new List<(string kind, Rect rect, GUIStyle style)>();
