@@ -68,7 +68,10 @@ public class mainMenuScript : MonoBehaviour
 		GUI.Box(new Rect((float)100, (float)15, (float)300, (float)100), string.Empty, hillclimbrace);
 		if (GUI.Button(new Rect((float)210, (float)130, (float)140, (float)80), string.Empty, start))
 		{
-			GetComponent<AudioSource>().PlayOneShot(button);
+			if (ses == flag2)
+			{
+				GetComponent<AudioSource>().PlayOneShot(button);
+			}
 			// Loading starts at once, so the click sound may be cut off by the scene change.
 			Application.LoadLevel("levelMenu");
 		}

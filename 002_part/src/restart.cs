@@ -20,6 +20,9 @@ public class restart : MonoBehaviour
 
 	public AudioClip motor;
 
+	// A restart reloads the scene and this script with it; the mute is carried over here.
+	private static bool muted;
+
 	public restart()
 	{
 		ses = true;
@@ -34,11 +37,18 @@ public class restart : MonoBehaviour
 	{
 		bool flag;
 		flag = true;
+		ses = ses && !muted;
+		muted = false;
 		if (ses == flag)
 		{
 			soundStyle.normal.background = (Texture2D)sound;
 			GetComponent<AudioSource>().loop = true;
 			GetComponent<AudioSource>().Play();
+		}
+		else
+		{
+			soundStyle.normal.background = (Texture2D)soundmute;
+			GetComponent<AudioSource>().loop = true;
 		}
 	}
 
@@ -55,6 +65,7 @@ public class restart : MonoBehaviour
 		if (GUI.Button(new Rect((float)10, (float)10, (float)50, (float)50), string.Empty, restartstyle))
 		{
 			// Reloads the current scene by index, so this works in any level without naming it.
+			muted = !ses;
 			Application.LoadLevel(Application.loadedLevel);
 		}
 		if (GUI.Button(new Rect((float)350, (float)10, (float)110, (float)46), string.Empty, soundStyle))
