@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The 002 part: title menu, level pickers and the level HUD, on the 960x640 screen.</summary>
+/// <summary>The IMGUI scripts: title menu, level pickers and the level HUD, on the 960x640 screen.</summary>
 public class LevelTests : SceneTest
 {
     [Fact]

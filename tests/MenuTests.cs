@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The 001 part: main menu, garage, options, the selected car and the main menu button.</summary>
+/// <summary>The uGUI scripts: main menu, garage, options, the selected car and the main menu button.</summary>
 public class MenuTests : SceneTest
 {
     [Fact]
