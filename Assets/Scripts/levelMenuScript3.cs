@@ -251,7 +251,7 @@ public class levelMenuScript3 : MonoBehaviour
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			// The ray stops at the first collider, so another collider in front of a button blocks
 			// its tap.
-			if (Physics.Raycast(ray, out hit, (float)100))
+			if (Physics.Raycast(ray, out hit, 100))
 			{
 				// Matching is by GameObject name, so renaming a button in the scene silently
 				// breaks its tap.

@@ -39,9 +39,7 @@ public class mainMenuScript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag;
-		flag = true;
-		if (ses == flag)
+		if (ses)
 		{
 			soundStyle.normal.background = (Texture2D)sound;
 			GetComponent<AudioSource>().Play();
@@ -50,9 +48,7 @@ public class mainMenuScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag;
-		flag = true;
-		if (Input.GetKeyUp(KeyCode.Escape) == flag)
+		if (Input.GetKeyUp(KeyCode.Escape))
 		{
 			Application.Quit();
 		}
@@ -60,15 +56,13 @@ public class mainMenuScript : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag2;
-		flag2 = true;
 		// Layout is authored for 480x320 and stretched; on 960x640 every rect is doubled.
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / 480f, Screen.height / 320f, 1f));
-		GUI.Box(new Rect((float)10, (float)100, (float)200, (float)200), string.Empty, car);
-		GUI.Box(new Rect((float)100, (float)15, (float)300, (float)100), string.Empty, hillclimbrace);
-		if (GUI.Button(new Rect((float)210, (float)130, (float)140, (float)80), string.Empty, start))
+		GUI.Box(new Rect(10, 100, 200, 200), string.Empty, car);
+		GUI.Box(new Rect(100, 15, 300, 100), string.Empty, hillclimbrace);
+		if (GUI.Button(new Rect(210, 130, 140, 80), string.Empty, start))
 		{
-			if (ses == flag2)
+			if (ses)
 			{
 				GetComponent<AudioSource>().PlayOneShot(button);
 			}
@@ -76,20 +70,15 @@ public class mainMenuScript : MonoBehaviour
 			Application.LoadLevel("levelMenu");
 		}
 		// Muting stops every captured source, but unmuting restarts only this object's source.
-		if (GUI.Button(new Rect((float)310, (float)210, (float)140, (float)80), string.Empty, soundStyle))
+		if (GUI.Button(new Rect(310, 210, 140, 80), string.Empty, soundStyle))
 		{
-			if (ses == flag2)
+			if (ses)
 			{
 				ses = false;
 				soundStyle.normal.background = (Texture2D)soundmute;
-				int num = 0;
-				AudioSource[] array = allAudioSources;
-				int length = array.Length;
-				while (num < length)
+				foreach (AudioSource audioSource in allAudioSources)
 				{
-					AudioSource audioSource = array[num];
 					audioSource.Stop();
-					num++;
 				}
 			}
 			else
@@ -99,9 +88,9 @@ public class mainMenuScript : MonoBehaviour
 				ses = true;
 			}
 		}
-		if (GUI.Button(new Rect((float)150, (float)230, (float)140, (float)80), string.Empty, rate))
+		if (GUI.Button(new Rect(150, 230, 140, 80), string.Empty, rate))
 		{
-			if (ses == flag2)
+			if (ses)
 			{
 				GetComponent<AudioSource>().PlayOneShot(button);
 			}

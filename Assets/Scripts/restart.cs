@@ -35,11 +35,9 @@ public class restart : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag;
-		flag = true;
 		ses = ses && !muted;
 		muted = false;
-		if (ses == flag)
+		if (ses)
 		{
 			soundStyle.normal.background = (Texture2D)sound;
 			GetComponent<AudioSource>().loop = true;
@@ -58,44 +56,32 @@ public class restart : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag;
-		flag = true;
 		// Layout is authored for 480x320 and stretched; on 960x640 every rect is doubled.
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / 480f, Screen.height / 320f, 1f));
-		if (GUI.Button(new Rect((float)10, (float)10, (float)50, (float)50), string.Empty, restartstyle))
+		if (GUI.Button(new Rect(10, 10, 50, 50), string.Empty, restartstyle))
 		{
 			// Reloads the current scene by index, so this works in any level without naming it.
 			muted = !ses;
 			Application.LoadLevel(Application.loadedLevel);
 		}
-		if (GUI.Button(new Rect((float)350, (float)10, (float)110, (float)46), string.Empty, soundStyle))
+		if (GUI.Button(new Rect(350, 10, 110, 46), string.Empty, soundStyle))
 		{
-			if (ses == flag)
+			if (ses)
 			{
 				ses = false;
 				soundStyle.normal.background = (Texture2D)soundmute;
-				int num = 0;
-				AudioSource[] array = allAudioSources;
-				int length = array.Length;
-				while (num < length)
+				foreach (AudioSource audioSource in allAudioSources)
 				{
-					AudioSource audioSource = array[num];
 					audioSource.Stop();
-					num++;
 				}
 			}
 			else
 			{
 				// Unmuting restarts every captured source, including ones that had not been
 				// playing before muting.
-				int num2 = 0;
-				AudioSource[] array2 = allAudioSources;
-				int length2 = array2.Length;
-				while (num2 < length2)
+				foreach (AudioSource audioSource in allAudioSources)
 				{
-					AudioSource audioSource2 = array2[num2];
-					audioSource2.Play();
-					num2++;
+					audioSource.Play();
 				}
 				soundStyle.normal.background = (Texture2D)sound;
 				ses = true;
