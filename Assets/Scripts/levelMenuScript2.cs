@@ -92,24 +92,24 @@ public class levelMenuScript2 : MonoBehaviour
 	{
 		// A missing key reads as 0, so a level never saved as unlocked shows as locked; only the
 		// exact value 1 unlocks.
-		int num = PlayerPrefs.GetInt("sahne16");
-		int num2 = PlayerPrefs.GetInt("sahne17");
-		int num3 = PlayerPrefs.GetInt("sahne18");
-		int num4 = PlayerPrefs.GetInt("sahne19");
-		int num5 = PlayerPrefs.GetInt("sahne20");
-		int num6 = PlayerPrefs.GetInt("sahne21");
-		int num7 = PlayerPrefs.GetInt("sahne22");
-		int num8 = PlayerPrefs.GetInt("sahne23");
-		int num9 = PlayerPrefs.GetInt("sahne24");
-		int num10 = PlayerPrefs.GetInt("sahne25");
-		int num11 = PlayerPrefs.GetInt("sahne26");
-		int num12 = PlayerPrefs.GetInt("sahne27");
-		int num13 = PlayerPrefs.GetInt("sahne28");
-		int num14 = PlayerPrefs.GetInt("sahne29");
-		int num15 = PlayerPrefs.GetInt("sahne30");
+		int unlocked16 = PlayerPrefs.GetInt("sahne16");
+		int unlocked17 = PlayerPrefs.GetInt("sahne17");
+		int unlocked18 = PlayerPrefs.GetInt("sahne18");
+		int unlocked19 = PlayerPrefs.GetInt("sahne19");
+		int unlocked20 = PlayerPrefs.GetInt("sahne20");
+		int unlocked21 = PlayerPrefs.GetInt("sahne21");
+		int unlocked22 = PlayerPrefs.GetInt("sahne22");
+		int unlocked23 = PlayerPrefs.GetInt("sahne23");
+		int unlocked24 = PlayerPrefs.GetInt("sahne24");
+		int unlocked25 = PlayerPrefs.GetInt("sahne25");
+		int unlocked26 = PlayerPrefs.GetInt("sahne26");
+		int unlocked27 = PlayerPrefs.GetInt("sahne27");
+		int unlocked28 = PlayerPrefs.GetInt("sahne28");
+		int unlocked29 = PlayerPrefs.GetInt("sahne29");
+		int unlocked30 = PlayerPrefs.GetInt("sahne30");
 		// Unlocking shows the level button and hides the lock renderer; locking only hides the
 		// button and never re-enables the lock renderer.
-		if (num == 1)
+		if (unlocked16 == 1)
 		{
 			level16object.active = true;
 			kilit16.GetComponent<Renderer>().enabled = false;
@@ -118,7 +118,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level16object.active = false;
 		}
-		if (num2 == 1)
+		if (unlocked17 == 1)
 		{
 			level17object.active = true;
 			kilit17.GetComponent<Renderer>().enabled = false;
@@ -127,7 +127,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level17object.active = false;
 		}
-		if (num3 == 1)
+		if (unlocked18 == 1)
 		{
 			level18object.active = true;
 			kilit18.GetComponent<Renderer>().enabled = false;
@@ -136,7 +136,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level18object.active = false;
 		}
-		if (num4 == 1)
+		if (unlocked19 == 1)
 		{
 			level19object.active = true;
 			kilit19.GetComponent<Renderer>().enabled = false;
@@ -145,7 +145,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level19object.active = false;
 		}
-		if (num5 == 1)
+		if (unlocked20 == 1)
 		{
 			level20object.active = true;
 			kilit20.GetComponent<Renderer>().enabled = false;
@@ -154,7 +154,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level20object.active = false;
 		}
-		if (num6 == 1)
+		if (unlocked21 == 1)
 		{
 			level21object.active = true;
 			kilit21.GetComponent<Renderer>().enabled = false;
@@ -163,7 +163,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level21object.active = false;
 		}
-		if (num7 == 1)
+		if (unlocked22 == 1)
 		{
 			level22object.active = true;
 			kilit22.GetComponent<Renderer>().enabled = false;
@@ -172,7 +172,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level22object.active = false;
 		}
-		if (num8 == 1)
+		if (unlocked23 == 1)
 		{
 			level23object.active = true;
 			kilit23.GetComponent<Renderer>().enabled = false;
@@ -181,7 +181,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level23object.active = false;
 		}
-		if (num9 == 1)
+		if (unlocked24 == 1)
 		{
 			level24object.active = true;
 			kilit24.GetComponent<Renderer>().enabled = false;
@@ -190,7 +190,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level24object.active = false;
 		}
-		if (num10 == 1)
+		if (unlocked25 == 1)
 		{
 			level25object.active = true;
 			kilit25.GetComponent<Renderer>().enabled = false;
@@ -199,7 +199,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level25object.active = false;
 		}
-		if (num11 == 1)
+		if (unlocked26 == 1)
 		{
 			level26object.active = true;
 			kilit26.GetComponent<Renderer>().enabled = false;
@@ -208,7 +208,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level26object.active = false;
 		}
-		if (num12 == 1)
+		if (unlocked27 == 1)
 		{
 			level27object.active = true;
 			kilit27.GetComponent<Renderer>().enabled = false;
@@ -217,7 +217,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level27object.active = false;
 		}
-		if (num13 == 1)
+		if (unlocked28 == 1)
 		{
 			level28object.active = true;
 			kilit28.GetComponent<Renderer>().enabled = false;
@@ -226,7 +226,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level28object.active = false;
 		}
-		if (num14 == 1)
+		if (unlocked29 == 1)
 		{
 			level29object.active = true;
 			kilit29.GetComponent<Renderer>().enabled = false;
@@ -235,7 +235,7 @@ public class levelMenuScript2 : MonoBehaviour
 		{
 			level29object.active = false;
 		}
-		if (num15 == 1)
+		if (unlocked30 == 1)
 		{
 			level30object.active = true;
 			kilit30.GetComponent<Renderer>().enabled = false;

@@ -92,24 +92,24 @@ public class levelMenuScript3 : MonoBehaviour
 	{
 		// A missing key reads as 0, so a level never saved as unlocked shows as locked; only the
 		// exact value 1 unlocks.
-		int num = PlayerPrefs.GetInt("sahne31");
-		int num2 = PlayerPrefs.GetInt("sahne32");
-		int num3 = PlayerPrefs.GetInt("sahne33");
-		int num4 = PlayerPrefs.GetInt("sahne34");
-		int num5 = PlayerPrefs.GetInt("sahne35");
-		int num6 = PlayerPrefs.GetInt("sahne36");
-		int num7 = PlayerPrefs.GetInt("sahne37");
-		int num8 = PlayerPrefs.GetInt("sahne38");
-		int num9 = PlayerPrefs.GetInt("sahne39");
-		int num10 = PlayerPrefs.GetInt("sahne40");
-		int num11 = PlayerPrefs.GetInt("sahne41");
-		int num12 = PlayerPrefs.GetInt("sahne42");
-		int num13 = PlayerPrefs.GetInt("sahne43");
-		int num14 = PlayerPrefs.GetInt("sahne44");
-		int num15 = PlayerPrefs.GetInt("sahne45");
+		int unlocked31 = PlayerPrefs.GetInt("sahne31");
+		int unlocked32 = PlayerPrefs.GetInt("sahne32");
+		int unlocked33 = PlayerPrefs.GetInt("sahne33");
+		int unlocked34 = PlayerPrefs.GetInt("sahne34");
+		int unlocked35 = PlayerPrefs.GetInt("sahne35");
+		int unlocked36 = PlayerPrefs.GetInt("sahne36");
+		int unlocked37 = PlayerPrefs.GetInt("sahne37");
+		int unlocked38 = PlayerPrefs.GetInt("sahne38");
+		int unlocked39 = PlayerPrefs.GetInt("sahne39");
+		int unlocked40 = PlayerPrefs.GetInt("sahne40");
+		int unlocked41 = PlayerPrefs.GetInt("sahne41");
+		int unlocked42 = PlayerPrefs.GetInt("sahne42");
+		int unlocked43 = PlayerPrefs.GetInt("sahne43");
+		int unlocked44 = PlayerPrefs.GetInt("sahne44");
+		int unlocked45 = PlayerPrefs.GetInt("sahne45");
 		// Unlocking shows the level button and hides the lock renderer; locking only hides the
 		// button and never re-enables the lock renderer.
-		if (num == 1)
+		if (unlocked31 == 1)
 		{
 			level31object.active = true;
 			kilit31.GetComponent<Renderer>().enabled = false;
@@ -118,7 +118,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level31object.active = false;
 		}
-		if (num2 == 1)
+		if (unlocked32 == 1)
 		{
 			level32object.active = true;
 			kilit32.GetComponent<Renderer>().enabled = false;
@@ -127,7 +127,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level32object.active = false;
 		}
-		if (num3 == 1)
+		if (unlocked33 == 1)
 		{
 			level33object.active = true;
 			kilit33.GetComponent<Renderer>().enabled = false;
@@ -136,7 +136,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level33object.active = false;
 		}
-		if (num4 == 1)
+		if (unlocked34 == 1)
 		{
 			level34object.active = true;
 			kilit34.GetComponent<Renderer>().enabled = false;
@@ -145,7 +145,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level34object.active = false;
 		}
-		if (num5 == 1)
+		if (unlocked35 == 1)
 		{
 			level35object.active = true;
 			kilit35.GetComponent<Renderer>().enabled = false;
@@ -154,7 +154,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level35object.active = false;
 		}
-		if (num6 == 1)
+		if (unlocked36 == 1)
 		{
 			level36object.active = true;
 			kilit36.GetComponent<Renderer>().enabled = false;
@@ -163,7 +163,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level36object.active = false;
 		}
-		if (num7 == 1)
+		if (unlocked37 == 1)
 		{
 			level37object.active = true;
 			kilit37.GetComponent<Renderer>().enabled = false;
@@ -172,7 +172,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level37object.active = false;
 		}
-		if (num8 == 1)
+		if (unlocked38 == 1)
 		{
 			level38object.active = true;
 			kilit38.GetComponent<Renderer>().enabled = false;
@@ -181,7 +181,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level38object.active = false;
 		}
-		if (num9 == 1)
+		if (unlocked39 == 1)
 		{
 			level39object.active = true;
 			kilit39.GetComponent<Renderer>().enabled = false;
@@ -190,7 +190,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level39object.active = false;
 		}
-		if (num10 == 1)
+		if (unlocked40 == 1)
 		{
 			level40object.active = true;
 			kilit40.GetComponent<Renderer>().enabled = false;
@@ -199,7 +199,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level40object.active = false;
 		}
-		if (num11 == 1)
+		if (unlocked41 == 1)
 		{
 			level41object.active = true;
 			kilit41.GetComponent<Renderer>().enabled = false;
@@ -208,7 +208,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level41object.active = false;
 		}
-		if (num12 == 1)
+		if (unlocked42 == 1)
 		{
 			level42object.active = true;
 			kilit42.GetComponent<Renderer>().enabled = false;
@@ -217,7 +217,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level42object.active = false;
 		}
-		if (num13 == 1)
+		if (unlocked43 == 1)
 		{
 			level43object.active = true;
 			kilit43.GetComponent<Renderer>().enabled = false;
@@ -226,7 +226,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level43object.active = false;
 		}
-		if (num14 == 1)
+		if (unlocked44 == 1)
 		{
 			level44object.active = true;
 			kilit44.GetComponent<Renderer>().enabled = false;
@@ -235,7 +235,7 @@ public class levelMenuScript3 : MonoBehaviour
 		{
 			level44object.active = false;
 		}
-		if (num15 == 1)
+		if (unlocked45 == 1)
 		{
 			level45object.active = true;
 			kilit45.GetComponent<Renderer>().enabled = false;
